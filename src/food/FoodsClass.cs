@@ -56,7 +56,7 @@ namespace WeWantEatRice.food
                 CraftingStation = "piece_cauldron",
                 Requirements = new RequirementConfig[]
                 {
-                    new RequirementConfig { Item = "M150_WhiteRice", Amount = 10},
+                    new RequirementConfig { Item = "GARVITOR_WhiteRice", Amount = 10},
                     new RequirementConfig { Item = "M150_PureWater", Amount = 3 }
                 }
             });
@@ -74,7 +74,7 @@ namespace WeWantEatRice.food
                 {
                     // Requirement names must match registered prefab names exactly; a misspelt
                     // name leaves the recipe pointing at no item.
-                    Item = "M150_WhiteRice",
+                    Item = "GARVITOR_WhiteRice",
                     Amount = 1
                 },
                 new RequirementConfig
@@ -210,7 +210,7 @@ namespace WeWantEatRice.food
                 CraftingStation = "piece_cauldron",
                 Requirements = new RequirementConfig[]
                 {
-                    new RequirementConfig { Item = "M150_RiceFlour", Amount = 1},
+                    new RequirementConfig { Item = "GARVITOR_RiceFlour", Amount = 1},
                     new RequirementConfig { Item = "M150_PureWater", Amount = 1}
                 }
             });
@@ -230,7 +230,7 @@ namespace WeWantEatRice.food
                 CraftingStation = "piece_cauldron",
                 Requirements = new RequirementConfig[]
                 {
-                    new RequirementConfig { Item = "M150_RiceFlour", Amount = 1},
+                    new RequirementConfig { Item = "GARVITOR_RiceFlour", Amount = 1},
                     new RequirementConfig { Item = "M150_PureWater", Amount = 1}
                 }
             });
@@ -254,7 +254,7 @@ namespace WeWantEatRice.food
                 CraftingStation = "piece_cauldron",
                 Requirements = new RequirementConfig[]
                 {
-                    new RequirementConfig { Item = "M150_BrownRice", Amount = 10},
+                    new RequirementConfig { Item = "GARVITOR_BrownRice", Amount = 10},
                     new RequirementConfig { Item = "M150_PureWater", Amount = 3}
                 }
             });
@@ -268,7 +268,7 @@ namespace WeWantEatRice.food
                 Requirements = new[] {
                 new RequirementConfig
                 {
-                    Item = "M150_BrownRice",
+                    Item = "GARVITOR_BrownRice",
                     Amount = 1
                 },
                 new RequirementConfig
@@ -298,7 +298,7 @@ namespace WeWantEatRice.food
                 Amount = 10,
                 Name = CustomItemnameLocalizablestring,
                 Enabled = true,
-                CraftingStation = "M150_CookedRiceMillingTool",
+                CraftingStation = "GARVITOR_CookedRiceMillingTool",
                 Requirements = new RequirementConfig[]
                 {
                     new RequirementConfig { Item = "M150_Ricebowl", Amount = 10}
@@ -310,7 +310,7 @@ namespace WeWantEatRice.food
             {
                 Item = CustomItemName,
                 Amount = 1,
-                CraftingStation = "M150_CookedRiceMillingTool",
+                CraftingStation = "GARVITOR_CookedRiceMillingTool",
                 Requirements = new[] {
                 new RequirementConfig
                 {

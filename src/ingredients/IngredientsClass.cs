@@ -55,7 +55,7 @@ namespace WeWantEatRice.ingredients
             // The seed is also listed with the trader.
             TraderClass.addTraderItems(CItem_RiceSeed, 10, 50);
 
-            // Second way to get seed: one Entrails and one GARVITOR_SaltWater give 3 seeds at the
+            // Second way to get seed: one Entrails and one M150_SaltWater give 3 seeds at the
             // salt water bucket.
             RecipeConfig RiceSeed_Recipe = new RecipeConfig();
             RiceSeed_Recipe.Item = RiceSeedId;
@@ -70,7 +70,7 @@ namespace WeWantEatRice.ingredients
                 },
                 new RequirementConfig
                 {
-                    Item = "GARVITOR_SaltWater",
+                    Item = "M150_SaltWater",
                     Amount = 1,
                 },
             };

@@ -110,7 +110,7 @@ namespace WeWantEatRice.tools
             config.PieceTable = "Hammer";
             config.CraftingStation = "piece_workbench";
             // Wood, resin and pelts carry Recover and are refunded on deconstruction; the ten
-            // GARVITOR_SaltWater do not, so they are lost.
+            // M150_SaltWater do not, so they are lost.
             config.Requirements = new RequirementConfig[]
             {
                 new RequirementConfig
@@ -133,7 +133,7 @@ namespace WeWantEatRice.tools
                 },
                 new RequirementConfig
                 {
-                    Item = "GARVITOR_SaltWater",
+                    Item = "M150_SaltWater",
                     Amount = 10,
                 },
             };
