@@ -28,9 +28,9 @@ namespace WeWantEatRice.tests
             return ItemManager.Instance.Recipes.Select(r => r.Recipe).Where(r => r.Item == Item).ToList();
         }
 
-        private static ConversionConfig conversionTo(string Item)
+        private static (string FromItem, string Station) conversionTo(string Item)
         {
-            return ItemManager.Instance.ItemConversions.Select(c => c.Config).Single(c => c.ToItem == Item);
+            return ItemManager.Instance.ItemConversions.Select(c => c.Config).Where(c => c.ToItem == Item).Select(c => (c.FromItem, c.Station)).Single();
         }
 
         private static PieceConfig pieceOf(string Name)
@@ -51,8 +51,8 @@ namespace WeWantEatRice.tests
         [Fact]
         public void IngredientsConvertAndCraftOneForOne()
         {
-            Assert.Equal(("GARVITOR_Rice_Raw", "GARVITOR_RiceDryPole"), (conversionTo("GARVITOR_Rice_RawDry").FromItem, conversionTo("GARVITOR_Rice_RawDry").Station));
-            Assert.Equal(("GARVITOR_WhiteRice", "windmill"), (conversionTo("GARVITOR_RiceFlour").FromItem, conversionTo("GARVITOR_RiceFlour").Station));
+            Assert.Equal(("GARVITOR_Rice_Raw", "GARVITOR_RiceDryPole"), conversionTo("GARVITOR_Rice_RawDry"));
+            Assert.Equal(("GARVITOR_WhiteRice", "windmill"), conversionTo("GARVITOR_RiceFlour"));
             Assert.Equal(new[] { (5, 5), (1, 1) }, recipesOf("GARVITOR_BrownRice").Select(r => (r.Amount, r.Requirements.Single().Amount)));
         }
 
@@ -67,8 +67,8 @@ namespace WeWantEatRice.tests
         public void FoodsCraftRiceBowlsAndCookOnTheFire()
         {
             Assert.Equal(new[] { (10, 10), (1, 1) }, recipesOf("M150_Ricebowl").Select(r => (r.Amount, r.Requirements.First().Amount)));
-            Assert.Equal(("M150_RiceBall001_Normal", "piece_cookingstation"), (conversionTo("M150_RiceBall004_Yaki").FromItem, conversionTo("M150_RiceBall004_Yaki").Station));
-            Assert.Equal(("M150_Mochi", "piece_cookingstation"), (conversionTo("M150_Mochi_Yaki").FromItem, conversionTo("M150_Mochi_Yaki").Station));
+            Assert.Equal(("M150_RiceBall001_Normal", "piece_cookingstation"), conversionTo("M150_RiceBall004_Yaki"));
+            Assert.Equal(("M150_Mochi", "piece_cookingstation"), conversionTo("M150_Mochi_Yaki"));
         }
 
         [Fact]
