@@ -198,7 +198,7 @@ namespace WeWantEatRice.ingredients
         private static void addRiceFlour(AssetBundle TargetAssetBundle)
         {
             string RiceFlourId = "GARVITOR_RiceFlour";
-            string RiceFlourName = "$GARVITOR_RiceFlour_Desc";
+            string RiceFlourName = "$GARVITOR_RiceFlour_Name";
             GameObject RiceFlour = TargetAssetBundle.LoadAsset<GameObject>(RiceFlourId);
 
             ItemConfig ItemConfigRiceFlour = new ItemConfig();
