@@ -35,8 +35,7 @@ namespace WeWantEatRice.drink
             // breaks those requirements.
             String CustomItemName = "M150_PureWater";
             String CustomItemnameLocalizablestring = "$M150_PureWater_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             // Three salt water make one purified water, so a batch of 10 rice bowls, which needs 3
             // water, costs 9 salt water.
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig

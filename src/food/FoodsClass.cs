@@ -44,8 +44,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_Ricebowl";
             String CustomItemnameLocalizablestring = "$M150_Ricebowl_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             // Amount is the output count, so this batch recipe saves water: 10 bowls cost 3 water
             // instead of the 10 the single recipe would need.
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
@@ -95,8 +94,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_RiceBall001_Normal";
             String CustomItemnameLocalizablestring = "$M150_RiceBall001_Normal_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -114,8 +112,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_RiceBall002_Nori";
             String CustomItemnameLocalizablestring = "$M150_RiceBall002_Nori_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -134,8 +131,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_RiceBall003_Ume";
             String CustomItemnameLocalizablestring = "$M150_RiceBall003_Ume_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -157,8 +153,7 @@ namespace WeWantEatRice.food
         private static void addRiceBall004(AssetBundle TargetAssetBundle)
         {
             String CustomItemName = "M150_RiceBall004_Yaki";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true);
             ItemManager.Instance.AddItem(CustomItemObject);
 
@@ -177,8 +172,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_Sushi";
             String CustomItemnameLocalizablestring = "$M150_Sushi_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -200,8 +194,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_Dango";
             String CustomItemnameLocalizablestring = "$M150_Dango_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -220,8 +213,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_Shiratama";
             String CustomItemnameLocalizablestring = "$M150_Shiratama_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -244,8 +236,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_Ricebowl_Brown";
             String CustomItemnameLocalizablestring = "$M150_Ricebowl_Brown_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 10,
@@ -289,8 +280,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_Mochi";
             String CustomItemnameLocalizablestring = "$M150_Mochi_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             // The station string must equal the name of the registered milling piece, or the
             // recipe cannot be crafted anywhere.
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
@@ -329,8 +319,7 @@ namespace WeWantEatRice.food
         private static void addMochiYaki(AssetBundle TargetAssetBundle)
         {
             String CustomItemName = "M150_Mochi_Yaki";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true);
             ItemManager.Instance.AddItem(CustomItemObject);
 
@@ -350,8 +339,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_Mochi_Nori";
             String CustomItemnameLocalizablestring = "$M150_Mochi_Nori_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -370,8 +358,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_RiceBurger";
             String CustomItemnameLocalizablestring = "$M150_RiceBurger_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
@@ -390,8 +377,7 @@ namespace WeWantEatRice.food
         {
             String CustomItemName = "M150_CaliforniaRoll";
             String CustomItemnameLocalizablestring = "$M150_CaliforniaRoll_Name";
-            GameObject CustomItemPrefab_LoadAsset = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
-            GameObject CustomItemPrefab = CustomItemPrefab_LoadAsset;
+            GameObject CustomItemPrefab = TargetAssetBundle.LoadAsset<GameObject>(CustomItemName);
             CustomItem CustomItemObject = new CustomItem(CustomItemPrefab, true, new ItemConfig
             {
                 Amount = 1,
